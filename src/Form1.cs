@@ -2037,7 +2037,7 @@ if (filetext11 =="true")
             foreach (FileInfo fi in paks)
             {
                 
-                System.IO.File.Move(usedir + fi, holddir + fi);   
+                System.IO.File.Move(usedir + fi.Name, holddir + fi.Name);   
                 
             }
            
@@ -2054,7 +2054,7 @@ if (filetext11 =="true")
             foreach (FileInfo fi in paks)
             {
                 
-                System.IO.File.Move(holddir + fi, usedir + fi);
+                System.IO.File.Move(holddir + fi.Name, usedir + fi.Name);
             }
         }
 
@@ -2120,8 +2120,8 @@ if (filetext11 =="true")
         public void assign()
     {
 
-            holddir = @usedir + "\\tracks\\";
-            usedir += @"\data\UserTracks\";
+            holddir = @usedir + Path.DirectorySeparatorChar + "tracks" + Path.DirectorySeparatorChar;
+            usedir += Path.DirectorySeparatorChar + "data" + Path.DirectorySeparatorChar + "UserTracks" + Path.DirectorySeparatorChar;
     }
 
 
