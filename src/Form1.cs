@@ -1929,7 +1929,7 @@ if (filetext11 =="true")
 
         private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.racecenter.example");
+            System.Diagnostics.Process.Start("http://www.racehub.example");
         }
 
         private void linkLabel2_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
