@@ -109,25 +109,32 @@ namespace FileMan22.Tests
         /// </summary>
         protected void Modal(Action action, bool ok = true)
         {
-            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Dictionary<Form, int> ticks = new Dictionary<Form, int>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (!seen.Add(f))
+                    if (before.Contains(f))
+                        continue;
+                    int seen;
+                    ticks.TryGetValue(f, out seen);
+                    ticks[f] = ++seen;
+                    // A file dialog is answered a second later: Mono's deadlocks when it is
+                    // closed while it still makes thumbnails of the images in its folder.
+                    Button open = Button(f, "Open");
+                    if (seen != (open == null ? 1 : 10))
                         continue;
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                         f.Close();
                     }
-                    else if (ok && Button(f, "Open") != null)
-                        Button(f, "Open").PerformClick();
-                    else if (ok)
-                        f.DialogResult = DialogResult.OK;
+                    else if (ok && open != null)
+                        open.PerformClick();
                     else
-                        f.Close();
+                        f.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
                 }
             };
             timer.Start();
