@@ -24,7 +24,7 @@ namespace FileMan22.Tests
             box.SelectedIndex = box.Items.IndexOf(track);
         }
 
-        private static void Enter(Form1 form, string list, string handler)
+        private static void Enter(Form1 form, string handler)
         {
             Call(form, handler, new KeyPressEventArgs('\r'));
         }
@@ -41,7 +41,7 @@ namespace FileMan22.Tests
             Assert.Equal("3 Uninstalled Tracks", Get<Label>(form, "unlbl").Text);
 
             Select(form, "listBox1", "c.pak");
-            Enter(form, "listBox1", "listBox1_KeyPress");
+            Enter(form, "listBox1_KeyPress");
             Assert.True(File.Exists(Path.Combine(hold, "c.pak")));
             Assert.Equal(new[] { "a.pak" }, Items(form, "listBox1"));
         }
@@ -57,7 +57,7 @@ namespace FileMan22.Tests
             Assert.Equal(new[] { "i.pak" }, Items(form, "listBox2"));
 
             Select(form, "listBox2", "i.pak");
-            Enter(form, "listBox2", "listBox2_KeyPress");
+            Enter(form, "listBox2_KeyPress");
             Assert.True(File.Exists(Path.Combine(use, "i.pak")));
             Assert.Empty(Items(form, "listBox2"));
             Assert.Equal("5 Installed Tracks", Get<Label>(form, "fnumLBL").Text);
