@@ -2,7 +2,6 @@
 // tools generate for the system web browser control. A browser is a renderer and is not rebuilt
 // here: Navigate only shows the address it was sent to, and fetches nothing.
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace AxSHDocVw

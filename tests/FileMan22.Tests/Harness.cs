@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using FileMan22;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
