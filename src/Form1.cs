@@ -1362,13 +1362,13 @@ if (filetext11 =="true")
 
         /// <summary>
         /// Turns the skin image path into the matching layout file path. Remove(index, 4) drops the
-        /// first dot and the three characters after it, then .txt is added. For example,
-        /// c:\MVATM\skins\skin.jpg becomes c:\MVATM\skins\skin.txt. This relies on the first dot in
-        /// the whole path being the one before a three-letter extension.
+        /// last dot and the three characters after it, then .txt is added. For example,
+        /// c:\MVATM\skins\skin.jpg becomes c:\MVATM\skins\skin.txt. This relies on the skin file
+        /// having a three-letter extension.
         /// </summary>
         public void doext()
         {
-            foundS1 = skinfile.IndexOf(".");
+            foundS1 = skinfile.LastIndexOf(".");
 			   foundS2 = 4;
 			   if (foundS1 != 0)
        {

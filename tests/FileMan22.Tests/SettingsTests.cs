@@ -95,14 +95,19 @@ namespace FileMan22.Tests
         public void ExportedLayoutIsImportedBackAsTheConfig()
         {
             Form1 form = StartWithOptions();
+            string skins = Path.Combine(Dir, "my.skins");
+            Directory.CreateDirectory(skins);
+            MakeJpg(Path.Combine(skins, "green.jpg"), 8);
+            Get<OpenFileDialog>(form, "ofd1").FileName = Path.Combine(skins, "green.jpg");
+            Modal(() => Click(form, "nwskinBTN"));
             Modal(() => Click(form, "explayBTN"));
-            string layout = @"c:\MVATM\skins\skin.txt";
+            string layout = Path.Combine(skins, "green.txt");
             Assert.Equal(File.ReadAllLines(Config), File.ReadAllLines(layout));
             string exported = File.ReadAllText(Config);
 
             CheckBox clock = Get<CheckBox>(form, "CBclock");
             clock.Checked = true;
-            Get<OpenFileDialog>(form, "ofd2").FileName = Path.Combine(Dir, layout);
+            Get<OpenFileDialog>(form, "ofd2").FileName = layout;
             Modal(() => Click(form, "implayBTN"));
 
             Assert.False(clock.Checked);
