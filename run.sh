@@ -9,5 +9,6 @@ if [ ! -d run ]; then
   cp src/skins/skin.jpg 'run/c:\MVATM\skins\skin.jpg'
   cp -r stubs/game run/game
 fi
+export FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
 cd run
 exec mono ../src/bin/Debug/net48/FileMan22.exe
