@@ -1450,6 +1450,10 @@ if (filetext11 =="true")
                 {
                 MessageBox.Show("Please get your MVA directory");
                 setdir1();
+                // Cancelled: nothing to manage, so the program ends and saves no config; the next
+                // start asks again.
+                if (custpath == null)
+                Environment.Exit(0);
                 // usedir is set here for the remainder of this method, but rdcfg overwrites it
                 // from the file's second line.
                 usedir = custpath;
@@ -2183,9 +2187,9 @@ if (filetext11 =="true")
         }
 
         /// <summary>
-        /// Unlike doskin, this loads skinfile without checking that it exists. Clearing hmurlTB
-        /// here, and in the other option handlers, discards any half-typed home URL when another
-        /// option changes.
+        /// Like doskin, this loads skinfile only if it exists, but says nothing: at start-up setcb
+        /// calls doskin next, which tells the user. Clearing hmurlTB here, and in the other option
+        /// handlers, discards any half-typed home URL when another option changes.
         /// </summary>
         private void CBopt_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -2193,6 +2197,7 @@ if (filetext11 =="true")
              if (CBopt.Checked)
      {
          shoskn = "true";
+         if (System.IO.File.Exists(@skinfile) == true)
          panel2.BackgroundImage = Image.FromFile(skinfile);
      }
      else

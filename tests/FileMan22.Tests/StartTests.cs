@@ -1,4 +1,6 @@
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,6 +32,16 @@ namespace FileMan22.Tests
         }
 
         [Fact]
+        public void MissingSkinIsReportedAndTheStartGoesOn()
+        {
+            MakeGame(DefaultGame, new[] { "a.pak" });
+            File.Delete(@"c:\MVATM\skins\skin.jpg");
+            Form1 form = Start();
+            Assert.Equal(new[] { "Place skin.jpg in c:\\MVATM\\skins folder" }, Messages.ToArray());
+            Assert.Equal(new[] { "a.pak" }, Items(form, "listBox1"));
+        }
+
+        [Fact]
         public void GameElsewhereIsAskedForAndItsTracksAreListed()
         {
             string game = Path.Combine(Dir, "game");
@@ -40,6 +52,53 @@ namespace FileMan22.Tests
             Assert.Equal(game, ConfigLine(1));
             Assert.Equal(new[] { "a.pak" }, Items(form, "listBox1"));
             Assert.Equal(new[] { "h.pak" }, Items(form, "listBox2"));
+        }
+
+        [Fact]
+        public void CancellingTheFolderChoiceEndsTheProgramAndSavesNothing()
+        {
+            // The program ends its own process here, so it runs as a user starts it.
+            string exe = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "FileMan22.exe");
+            Process app = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false });
+            try
+            {
+                Assert.True(ClickWhenShown("OK"));
+                Assert.True(ClickWhenShown("Cancel"));
+                Assert.True(app.WaitForExit(20000));
+                Assert.False(File.Exists(Config));
+            }
+            finally
+            {
+                if (!app.HasExited)
+                    app.Kill();
+            }
+        }
+
+        /// <summary>Clicks the first shown window (a button) whose caption is the one given.</summary>
+        private static bool ClickWhenShown(string caption)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                string[] found = Xdotool("search --onlyvisible --name ^" + caption + "$").Split('\n');
+                if (found[0] != "")
+                {
+                    Xdotool("mousemove --window " + found[0] + " 5 5 click 1");
+                    return true;
+                }
+                Thread.Sleep(200);
+            }
+            return false;
+        }
+
+        private static string Xdotool(string args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(info))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output;
+            }
         }
     }
 }
