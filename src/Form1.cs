@@ -1676,8 +1676,8 @@ if (filetext11 =="true")
 
         /// <summary>
         /// Moves the selected held track back into the game folder. File.Move throws when the
-        /// target already exists. Any failure, not only that one, is reported as an existing file,
-        /// and both folders are left unchanged.
+        /// target already exists, which is reported as an existing file; any other failure shows
+        /// its own message. Both folders are left unchanged.
         /// </summary>
         public void reinst()
         {
@@ -1685,9 +1685,9 @@ if (filetext11 =="true")
             {
         System.IO.File.Move(@holddir + curItem2, @usedir + curItem2);
         }
-     catch(System.Exception)
+     catch(System.Exception ex)
      {
-         MessageBox.Show("File Already Exists", "", MessageBoxButtons.OK, MessageBoxIcon.None);
+         MessageBox.Show(File.Exists(@usedir + curItem2) ? "File Already Exists" : ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None);
      }
        }
 
@@ -1701,9 +1701,9 @@ if (filetext11 =="true")
             {
         System.IO.File.Move(@usedir + curItem, @holddir + curItem);
          }
-     catch(System.Exception)
+     catch(System.Exception ex)
      {
-         MessageBox.Show("File Already Exists", "", MessageBoxButtons.OK, MessageBoxIcon.None);
+         MessageBox.Show(File.Exists(@holddir + curItem) ? "File Already Exists" : ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None);
      }
         }
 
@@ -2029,9 +2029,8 @@ if (filetext11 =="true")
         }
 
         /// <summary>
-        /// Moves every installed .pak file into the holding folder. File.Move throws if a file of
-        /// the same name is already there. That stops the loop, and the files moved before it stay
-        /// moved.
+        /// Moves every installed .pak file into the holding folder. A file whose name is already
+        /// there stays where it is, reported as in uninst, and the loop goes on with the rest.
         /// </summary>
         public void unall()
         {
@@ -2040,15 +2039,20 @@ if (filetext11 =="true")
 
             foreach (FileInfo fi in paks)
             {
-                
+                try
+                {
                 System.IO.File.Move(usedir + fi.Name, holddir + fi.Name);   
-                
+                }
+                catch(System.Exception ex)
+                {
+                    MessageBox.Show(File.Exists(holddir + fi.Name) ? "File Already Exists" : ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None);
+                }
             }
            
         }
 
         /// <summary>
-        /// Reverse of unall. A name clash stops it partway in the same way.
+        /// Reverse of unall. A name clash is skipped and reported in the same way.
         /// </summary>
         public void inall()
         {
@@ -2057,8 +2061,14 @@ if (filetext11 =="true")
            
             foreach (FileInfo fi in paks)
             {
-                
+                try
+                {
                 System.IO.File.Move(holddir + fi.Name, usedir + fi.Name);
+                }
+                catch(System.Exception ex)
+                {
+                    MessageBox.Show(File.Exists(usedir + fi.Name) ? "File Already Exists" : ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None);
+                }
             }
         }
 
@@ -2110,6 +2120,7 @@ if (filetext11 =="true")
 
         private void button2_Click(object sender, System.EventArgs e)
         {
+            if (this.listBox2.SelectedIndex != -1)
             delfile();
         }
 

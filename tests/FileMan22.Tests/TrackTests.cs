@@ -99,6 +99,37 @@ namespace FileMan22.Tests
         }
 
         [Fact]
+        public void MoveAllLeavesANameClashInPlaceAndMovesTheRest()
+        {
+            File.WriteAllText(Path.Combine(hold, "a.pak"), "held a.pak");
+            Form1 form = Start();
+            Select(form, "listBox1", "b.pak");
+            Modal(() => Get<CheckBox>(form, "CBunall").Checked = true);
+            Modal(() => Click(form, "moveBTN"));
+            Assert.Equal(new[] { "a.pak" }, Items(form, "listBox1"));
+            Assert.Equal(new[] { "a.pak", "b.pak", "c.pak", "h.pak", "i.pak" }, Items(form, "listBox2"));
+
+            Select(form, "listBox2", "b.pak");
+            Modal(() => Get<CheckBox>(form, "CBinall").Checked = true);
+            Modal(() => Click(form, "reinstBTN"));
+            Assert.Equal("held a.pak", File.ReadAllText(Path.Combine(hold, "a.pak")));
+            Assert.Equal(new[] { "a.pak" }, Items(form, "listBox2"));
+            Assert.Equal(5, Items(form, "listBox1").Length);
+            Assert.Equal("File Already Exists", Messages[1]);
+            Assert.Equal("File Already Exists", Messages[3]);
+        }
+
+        [Fact]
+        public void DeleteAfterInstallingTheFirstHeldTrackDeletesNothing()
+        {
+            Form1 form = Start();
+            Get<ListBox>(form, "listBox2").SelectedIndex = 0;
+            Click(form, "reinstBTN");
+            Click(form, "button2");
+            Assert.Single(Directory.GetFiles(hold, "*.pak"));
+        }
+
+        [Fact]
         public void DeleteRemovesTheSelectedHeldTrack()
         {
             Form1 form = Start();
