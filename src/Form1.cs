@@ -1708,12 +1708,12 @@ if (filetext11 =="true")
         }
 
         /// <summary>
-        /// Builds the preview image name from the selected track name. Removing the first dot and
+        /// Builds the preview image name from the selected track name. Removing the last dot and
         /// three characters, then adding .jpg, turns track1.pak into track1.jpg.
         /// </summary>
         public void dopic()
         {
-            foundS1 = curItem.IndexOf(".");
+            foundS1 = curItem.LastIndexOf(".");
 			   foundS2 = 4;
 			   if (foundS1 != 0)
        {
@@ -1730,6 +1730,7 @@ if (filetext11 =="true")
                 imgfile += NewString;
                 lbl1.Text = imgfile;
                 
+                Image oldpic = picBox1.Image;
                 if (System.IO.File.Exists(@"" + imgfile)==true)
                 {
             
@@ -1737,6 +1738,8 @@ if (filetext11 =="true")
                 }
                 else
                 picBox1.Image=null;
+                if (oldpic != null)
+                oldpic.Dispose();
         imgfile = usedir;
         
         }
@@ -1852,7 +1855,7 @@ if (filetext11 =="true")
         /// </summary>
         public void dopic2()
         {
-            foundS12 = curItem2.IndexOf(".");
+            foundS12 = curItem2.LastIndexOf(".");
 			   foundS22 = 4;
 			   if (foundS12 != 0)
        {
@@ -1864,12 +1867,15 @@ if (filetext11 =="true")
             {
                 imgfile += NewString2;
                 lbl1.Text = imgfile;
+                Image oldpic = picBox1.Image;
                 if(System.IO.File.Exists(@"" + imgfile)==true)
                 {
                 picBox1.Image = Image.FromFile(@"" + imgfile);
                 }
                 else
                 picBox1.Image=null;
+                if (oldpic != null)
+                oldpic.Dispose();
                 imgfile = usedir;
             }
      catch(System.Exception)
