@@ -85,11 +85,11 @@ namespace FileMan22
         private string sholbl = "true";
         private string mbon = "false";
         private string colstring = "-16777216";
-        private int intcol = unchecked((int)0xFF000000);
+        private int intcol = -16777216;
         private string pancolstr = "-1";
         private int intpancol = -1;
         private string pantcolstr = "-16777216";
-        private int intpantcol = unchecked((int)0xFF000000);
+        private int intpantcol = -16777216;
         private CheckBox CBcololbl;
         private Button Bcolor;
         private System.Windows.Forms.Timer timer1;
@@ -1111,8 +1111,8 @@ namespace FileMan22
             Color myColor = Color.FromArgb(alvalint, Color.Gray);
             // The panel colours are stored as packed ARGB ints. For example, -1 is 0xFFFFFFFF
             // (opaque white) and -16777216 is 0xFF000000 (opaque black).
-            Color timecol = Color.FromArgb((int)intpancol);
-            Color txtcol = Color.FromArgb((int)intpantcol);
+            Color timecol = Color.FromArgb(intpancol);
+            Color txtcol = Color.FromArgb(intpantcol);
             listBox1.BackColor = timecol;
             listBox2.BackColor = timecol;
             listBox1.ForeColor = txtcol;
@@ -2580,9 +2580,9 @@ if (filetext11 =="true")
         /// </summary>
         public void txtcolors()
         {
-            Color mycol = Color.FromArgb((int)intcol);
-            Color timecol = Color.FromArgb((int)intpancol);
-            Color txtcol = Color.FromArgb((int)intpantcol);
+            Color mycol = Color.FromArgb(intcol);
+            Color timecol = Color.FromArgb(intpancol);
+            Color txtcol = Color.FromArgb(intpantcol);
             listBox1.BackColor = timecol;
             listBox2.BackColor = timecol;
             listBox1.ForeColor = txtcol;
@@ -2623,7 +2623,6 @@ if (filetext11 =="true")
                 {
                     
                     intcol = cd1.Color.ToArgb();
-                    Color newcolor = Color.FromArgb((int)intcol);
                     
 
                 }
@@ -2740,7 +2739,6 @@ if (filetext11 =="true")
                 {
 
                     intpancol = cd1.Color.ToArgb();
-                    Color newcolor = Color.FromArgb((int)intpancol);
 
 
                 }
@@ -2767,7 +2765,6 @@ if (filetext11 =="true")
                 {
 
                     intpantcol = cd1.Color.ToArgb();
-                    Color newcolor = Color.FromArgb((int)intpantcol);
 
                 }
                 catch (Exception ex)
@@ -2796,7 +2793,6 @@ if (filetext11 =="true")
                 {
 
                     intpantcol = cd1.Color.ToArgb();
-                    Color newcolor = Color.FromArgb((int)intpantcol);
 
                 }
                 catch (Exception ex)
