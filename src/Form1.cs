@@ -1273,9 +1273,7 @@ namespace FileMan22
     }
         public void setcb()
     {
-string filetext5 = shoskn;
-
-    if (filetext5 =="true")
+    if (shoskn =="true")
     {
         CBopt.Checked=true;
         doskin();
@@ -1285,9 +1283,7 @@ string filetext5 = shoskn;
         CBopt.Checked=false;
     }
 
-string filetext6 = shotots;
-
-if (filetext6 =="true")
+if (shotots =="true")
 {
     CBshwtots.Checked=true;
     
@@ -1299,9 +1295,7 @@ if (filetext6 =="true")
        
     }
 
-string filetext7 = shotpic;
-
-if (filetext7 =="true")
+if (shotpic =="true")
 {
     CBtpic.Checked=true;
           }
@@ -1311,9 +1305,7 @@ if (filetext7 =="true")
        
     }
 
-string filetext8 = sholbl;
-
-if (filetext8 =="true")
+if (sholbl =="true")
 {
     CBcololbl.Checked=true;
 }
@@ -1323,9 +1315,7 @@ else
 
 }
 
-string filetext9 = clock;
-
-if (filetext9 =="true")
+if (clock =="true")
 {
     CBclock.Checked=true;
           }
@@ -1335,9 +1325,7 @@ if (filetext9 =="true")
        
     }
 
-string filetext10 = lau;
-
-if (filetext10 =="true")
+if (lau =="true")
 {
     CBlau.Checked=true;
           }
@@ -1347,9 +1335,7 @@ if (filetext10 =="true")
        
     }
 
-string filetext11 = flplbl;
-
-if (filetext11 =="true")
+if (flplbl =="true")
 {
     CBflp.Checked=true;
           }
@@ -1493,8 +1479,7 @@ if (filetext11 =="true")
         /// </summary>
         public void rdlay()
         {   
-		string myFile = islay;
-            StreamReader mySr = File.OpenText(myFile); 
+            StreamReader mySr = File.OpenText(islay); 
         
         custpath = mySr.ReadLine();
         usedir = mySr.ReadLine();
@@ -1541,8 +1526,7 @@ if (filetext11 =="true")
         {
 	if (System.IO.File.Exists(@"c:\MVATM\config.txt")==true)
        {
-            string myFile = @"c:\MVATM\config.txt";
-            StreamReader mySr = File.OpenText(myFile); 
+            StreamReader mySr = File.OpenText(@"c:\MVATM\config.txt"); 
         
         custpath = mySr.ReadLine();
         usedir = mySr.ReadLine();
@@ -1683,11 +1667,11 @@ if (filetext11 =="true")
         {
              try
             {
-        System.IO.File.Move(@holddir + curItem2, @usedir + curItem2);
+        System.IO.File.Move(holddir + curItem2, usedir + curItem2);
         }
      catch(System.Exception ex)
      {
-         MessageBox.Show(File.Exists(@usedir + curItem2) ? "File Already Exists" : ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None);
+         MessageBox.Show(File.Exists(usedir + curItem2) ? "File Already Exists" : ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None);
      }
        }
 
@@ -1699,11 +1683,11 @@ if (filetext11 =="true")
         {
             try
             {
-        System.IO.File.Move(@usedir + curItem, @holddir + curItem);
+        System.IO.File.Move(usedir + curItem, holddir + curItem);
          }
      catch(System.Exception ex)
      {
-         MessageBox.Show(File.Exists(@holddir + curItem) ? "File Already Exists" : ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None);
+         MessageBox.Show(File.Exists(holddir + curItem) ? "File Already Exists" : ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None);
      }
         }
 
@@ -1731,10 +1715,10 @@ if (filetext11 =="true")
                 lbl1.Text = imgfile;
                 
                 Image oldpic = picBox1.Image;
-                if (System.IO.File.Exists(@"" + imgfile)==true)
+                if (System.IO.File.Exists(imgfile)==true)
                 {
             
-                picBox1.Image = Image.FromFile(@"" + imgfile);
+                picBox1.Image = Image.FromFile(imgfile);
                 }
                 else
                 picBox1.Image=null;
@@ -1868,9 +1852,9 @@ if (filetext11 =="true")
                 imgfile += NewString2;
                 lbl1.Text = imgfile;
                 Image oldpic = picBox1.Image;
-                if(System.IO.File.Exists(@"" + imgfile)==true)
+                if(System.IO.File.Exists(imgfile)==true)
                 {
-                picBox1.Image = Image.FromFile(@"" + imgfile);
+                picBox1.Image = Image.FromFile(imgfile);
                 }
                 else
                 picBox1.Image=null;
@@ -2027,11 +2011,11 @@ if (filetext11 =="true")
         /// </summary>
         public void dofold()
         {
-            if (System.IO.Directory.Exists(@holddir) == true)
+            if (System.IO.Directory.Exists(holddir) == true)
             {
             }
             else
-                System.IO.Directory.CreateDirectory(@holddir);
+                System.IO.Directory.CreateDirectory(holddir);
         }
 
         /// <summary>
@@ -2141,7 +2125,7 @@ if (filetext11 =="true")
         public void assign()
     {
 
-            holddir = @usedir + Path.DirectorySeparatorChar + "tracks" + Path.DirectorySeparatorChar;
+            holddir = usedir + Path.DirectorySeparatorChar + "tracks" + Path.DirectorySeparatorChar;
             usedir += Path.DirectorySeparatorChar + "data" + Path.DirectorySeparatorChar + "UserTracks" + Path.DirectorySeparatorChar;
     }
 
@@ -2192,7 +2176,7 @@ if (filetext11 =="true")
         /// </summary>
         public void doskin()
         {
-            if (System.IO.File.Exists(@skinfile) == true)
+            if (System.IO.File.Exists(skinfile) == true)
             {
                 panel2.BackgroundImage = Image.FromFile(skinfile);
             }
@@ -2214,7 +2198,7 @@ if (filetext11 =="true")
              if (CBopt.Checked)
      {
          shoskn = "true";
-         if (System.IO.File.Exists(@skinfile) == true)
+         if (System.IO.File.Exists(skinfile) == true)
          panel2.BackgroundImage = Image.FromFile(skinfile);
      }
      else
@@ -2411,7 +2395,7 @@ if (filetext11 =="true")
         {
             minipan.Width=724;
             axWebBrowser1.Width=708;
-            gourl=urlBox.Text.ToString();
+            gourl=urlBox.Text;
             isurl = gourl;
             updtcfg();
             
@@ -2663,11 +2647,7 @@ if (filetext11 =="true")
 
         private void hmurlTB_MouseLeave(object sender, System.EventArgs e)
         {
-            string myempty = "";
-
-            string mystr = hmurlTB.Text;
-
-            if (mystr == myempty)
+            if (hmurlTB.Text == "")
             {
                 return;
             }
@@ -2688,11 +2668,7 @@ if (filetext11 =="true")
         /// </summary>
         private void button4_Click(object sender, System.EventArgs e)
         {
-            string myempty = "";
-
-            string mystr = hmurlTB.Text;
-
-            if (mystr == myempty)
+            if (hmurlTB.Text == "")
             {
                 MessageBox.Show("No URL was specified");
                 return;
@@ -3009,9 +2985,8 @@ if (filetext11 =="true")
         /// </summary>
         private void mvaBTN_Click(object sender, System.EventArgs e)
         {
-            string myfile="\\MXvsATV.exe";
                 System.Diagnostics.Process prc = new System.Diagnostics.Process();
-                prc.StartInfo.FileName = @custpath+myfile;
+                prc.StartInfo.FileName = custpath + "\\MXvsATV.exe";
                 prc.Start();
 
 
