@@ -1111,12 +1111,12 @@ namespace FileMan22
             Color myColor = Color.FromArgb(alvalint, Color.Gray);
             // The panel colours are stored as packed ARGB ints. For example, -1 is 0xFFFFFFFF
             // (opaque white) and -16777216 is 0xFF000000 (opaque black).
-            Color timecol = Color.FromArgb(intpancol);
-            Color txtcol = Color.FromArgb(intpantcol);
-            listBox1.BackColor = timecol;
-            listBox2.BackColor = timecol;
-            listBox1.ForeColor = txtcol;
-            listBox2.ForeColor = txtcol;
+            Color pancol = Color.FromArgb(intpancol);
+            Color pantcol = Color.FromArgb(intpantcol);
+            listBox1.BackColor = pancol;
+            listBox2.BackColor = pancol;
+            listBox1.ForeColor = pantcol;
+            listBox2.ForeColor = pantcol;
             button2.BackColor = myColor;
             pflistBTN.BackColor = myColor;
             moveBTN.BackColor = myColor;
@@ -2565,12 +2565,12 @@ if (flplbl =="true")
         public void txtcolors()
         {
             Color mycol = Color.FromArgb(intcol);
-            Color timecol = Color.FromArgb(intpancol);
-            Color txtcol = Color.FromArgb(intpantcol);
-            listBox1.BackColor = timecol;
-            listBox2.BackColor = timecol;
-            listBox1.ForeColor = txtcol;
-            listBox2.ForeColor = txtcol;
+            Color pancol = Color.FromArgb(intpancol);
+            Color pantcol = Color.FromArgb(intpantcol);
+            listBox1.BackColor = pancol;
+            listBox2.BackColor = pancol;
+            listBox1.ForeColor = pantcol;
+            listBox2.ForeColor = pantcol;
             CBshoopt.ForeColor=mycol;
             CBunall.ForeColor=mycol;
             moveBTN.ForeColor=mycol;
